@@ -1,0 +1,11 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Update has an empty body, so this component adds no behaviour.
+/// </summary>
+[Serializable]
+public class NewBehaviourScript : MonoBehaviour {
+	public virtual void Update() {
+	}
+}

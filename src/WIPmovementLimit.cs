@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// An empty component, with no fields or behaviour.
+/// </summary>
+[System.Serializable]
+public class WIPmovementLimit : MonoBehaviour 
+{
+
+}

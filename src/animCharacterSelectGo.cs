@@ -1,0 +1,32 @@
+using UnityEngine;
+
+[System.Serializable]
+public class animCharacterSelectGo : MonoBehaviour
+{
+	public bool isToby; 
+	public bool isAggy; 
+	public bool isArithmemouse;
+
+
+	/// <summary>
+	/// Moves forward 40 units per second while the matching static flag from animCharacterSelect is
+	/// set.
+	/// </summary>
+	public virtual void Update () 
+	 {
+	 bool selected = true;
+
+	 if(isToby && (animCharacterSelect.isTobyFlying == selected))
+	 		{
+	 		transform.Translate(Vector3.forward*Time.deltaTime*40);	
+	 		}
+	 if(isAggy && animCharacterSelect.isAggyFlying == selected)
+	 		{
+	 		transform.Translate(Vector3.forward*Time.deltaTime*40);	
+	 		}
+	 if(isArithmemouse && animCharacterSelect.isArithmemouseFlying == selected)
+	 		{
+	 		transform.Translate(Vector3.forward*Time.deltaTime*40);	
+	 		}
+	 }
+}

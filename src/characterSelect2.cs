@@ -1,0 +1,15 @@
+using UnityEngine;
+
+[System.Serializable]
+public class characterSelect2 : MonoBehaviour {
+    public GameObject character3;
+    
+    public virtual void Awake() {
+		int playerSelected = PlayerPrefs.GetInt("Player Selected");
+	    if (playerSelected == 3)
+        	Instantiate(character3, transform.position, transform.rotation);
+    }
+    
+    public virtual void Main() {
+    }
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class characterSelect3 : MonoBehaviour {
+    public virtual void Main() {
+    }
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class characterSelect4 : MonoBehaviour {
+    public virtual void Main() {
+    }
+}

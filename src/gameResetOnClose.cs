@@ -1,0 +1,11 @@
+using UnityEngine;
+using Boo.Lang;
+using UnityScript.Lang;
+/// <summary>
+/// Holds no behaviour; Main is empty.
+/// </summary>
+public class gameResetOnClose : MonoBehaviour {
+	public virtual void Main ()
+	{
+	}
+}

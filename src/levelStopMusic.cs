@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+using UnityScript.Lang;
+public class levelStopMusic : MonoBehaviour {
+	public virtual void Awake ()
+	{
+		GameObject levelMusic = GameObject.Find("levelMusic");
+		UnityEngine.Object.Destroy(levelMusic);
+		GameObject levelMusicJumpstart = GameObject.Find("levelMusicJumpstart");
+		UnityEngine.Object.Destroy(levelMusicJumpstart);
+	}
+
+	public virtual void Main ()
+	{
+	}
+}

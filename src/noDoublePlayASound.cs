@@ -1,0 +1,16 @@
+using UnityEngine;
+using Boo.Lang;
+using UnityScript.Lang;
+public class noDoublePlayASound : MonoBehaviour {
+	public virtual void Update ()
+	{
+		// Restarts the clip whenever it ends, so it loops without a second overlapping play.
+		if (!this.audio.isPlaying) {
+			this.audio.Play();
+		}
+	}
+
+	public virtual void Main ()
+	{
+	}
+}

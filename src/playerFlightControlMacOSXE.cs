@@ -1,0 +1,14 @@
+using UnityEngine;
+using Boo.Lang;
+using UnityScript.Lang;
+public class playerFlightControlMacOSXE : MonoBehaviour {
+	public virtual void FixedUpdate ()
+	{
+		this.rigidbody.isKinematic = true;
+		this.rigidbody.AddForce(Vector3.forward * 10.0f);
+	}
+
+	public virtual void Main ()
+	{
+	}
+}
