@@ -169,6 +169,16 @@ public class FlightControl : MonoBehaviour {
 		
 		Debug.Log(pitchDiv);
 		
+		//Hands the readouts to the HUD, speed and drag back on the 0..maxSpeed scale
+		
+		FlightSim.trueSpeed = trueThrust * speedConst;
+		FlightSim.trueDrag = trueDrag * speedConst;
+		FlightSim.attitude = attitude;
+		FlightSim.maxSpeed = maxSpeed;
+		FlightSim.heading = flyer.eulerAngles.y;
+		FlightSim.bank = flyer.eulerAngles.z > 180 ? flyer.eulerAngles.z - 360 : flyer.eulerAngles.z;
+		FlightSim.altitude = (int)flyer.position.y;
+		
 	}
 	
 	void FixedUpdate () {

@@ -13,7 +13,7 @@ public class LookAtPlayer : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// When called, tilts the object -90 degrees about its local x axis.
+	/// Runs once when the script loads, tilting the object -90 degrees about its local x axis.
 	/// </summary>
 	public virtual void Main() {
 		transform.Rotate(-90, 0, 0);

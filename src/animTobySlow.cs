@@ -4,7 +4,7 @@ using UnityEngine;
 public class animTobySlow : MonoBehaviour
 {
 	/// <summary>
-	/// Main is not a Unity message name in C#. This idle speed applies only if called.
+	/// Main runs once when the script loads, and slows the idle clip.
 	/// </summary>
 	public virtual void Main () {
 

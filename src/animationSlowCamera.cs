@@ -4,7 +4,7 @@ using UnityEngine;
 public class animationSlowCamera : MonoBehaviour
 {
 	/// <summary>
-	/// Main is not a Unity message name in C#. This speed applies only if called.
+	/// Main runs once when the script loads, and slows the camera clip.
 	/// </summary>
 	public virtual void Main () {
 

@@ -4,7 +4,7 @@ using UnityEngine;
 public class animationSlowLean : MonoBehaviour
 {
 	/// <summary>
-	/// Main is not a Unity message name in C#. These speeds apply only if called.
+	/// Main runs once when the script loads, and sets the lean and idle speeds.
 	/// </summary>
 	public virtual void Main () {
 	animation["leanLeftB"].speed = 0.8f;

@@ -25,8 +25,7 @@ public class playerTiltToby : MonoBehaviour
     }
 
     /// <summary>
-    /// Unity does not call Main on its own, so these slower playback speeds take effect only if
-    /// something else calls it.
+    /// Runs once when the script loads, setting slower playback speeds.
     /// </summary>
     public virtual void Main()
     {

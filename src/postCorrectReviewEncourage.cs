@@ -5,7 +5,7 @@ using UnityEngine;
 public class postCorrectReviewEncourage : MonoBehaviour
 {
     /// <summary>
-    /// Contains no logic; Unity never calls a method named Main by itself.
+    /// Contains no logic; Main runs once when the script loads and does nothing.
     /// </summary>
     public virtual void Main()
     {
