@@ -48,6 +48,13 @@ public class GUIiponeFireButton : MonoBehaviour
 
     public virtual void Fire()
     {
+        if (Time.time > this.reloadTime + this.lastShot)
+        {
+            Rigidbody instantiatedProjectile = (Rigidbody)Instantiate(this.projectile, transform.position, transform.rotation);
+            instantiatedProjectile.velocity = transform.TransformDirection(new Vector3(0, 0, this.initialSpeed));
+            Physics.IgnoreCollision(instantiatedProjectile.collider, transform.root.collider);
+            this.lastShot = Time.time;
+        }
     }
 
     public virtual void Main()

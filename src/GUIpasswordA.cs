@@ -19,7 +19,7 @@ public class GUIpasswordA : MonoBehaviour {
 	}
 	
 	public virtual void OnGUI() {		
-		if (PlayerPrefs.GetInt("isLegit") != 0 && demoIsOrIsnt.isDemo == false){
+		if (PlayerPrefs.GetInt("isLegit") == 0 && demoIsOrIsnt.isDemo == false){
 		GUI.skin = mySkin;
 		GUI.Box(new Rect(Screen.width / 2 - 350, 0, 700, 200), "Enter Serial");
 		GUI.Label (new Rect (Screen.width / 2 - 320, 30, 640, 30), "Click in the box below to enter your serial (only done once).");

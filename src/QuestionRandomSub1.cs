@@ -319,7 +319,7 @@ public class QuestionRandomSub1 : MonoBehaviour
 	
 	
 	//-----------------IF IN HARD-SUBTRACTION LVL 2 
-	if(PlayerPrefs.GetInt("gameType") == 3)
+	if(gameType == 3)
 	{
 	// Shuffle 0 to 9 by picking and removing, so that array10 holds each digit exactly once.
 	Boo.Lang.List<int> numbers = new Boo.Lang.List<int>(10);
@@ -470,7 +470,7 @@ public class QuestionRandomSub1 : MonoBehaviour
 	
 	}
 	
-	if(PlayerPrefs.GetInt("gameType") == 4)
+	if(gameType == 4)
 	{
 	//random Function for subtraction
 	ValueOne = Random.Range(10,100);
@@ -480,7 +480,7 @@ public class QuestionRandomSub1 : MonoBehaviour
 	bogusRangeTop = 110;
 	}
 	
-	if(PlayerPrefs.GetInt("gameType") == 5)
+	if(gameType == 5)
 	{
 	//random Function for subtraction
 	ValueOne = Random.Range(10,100);

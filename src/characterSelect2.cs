@@ -5,7 +5,7 @@ public class characterSelect2 : MonoBehaviour {
     public GameObject character3;
     
     public virtual void Awake() {
-		int playerSelected = PlayerPrefs.GetInt("Player Selected");
+		int playerSelected = PlayerPrefs.GetInt("Character Selected");
 	    if (playerSelected == 3)
         	Instantiate(character3, transform.position, transform.rotation);
     }

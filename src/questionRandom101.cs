@@ -225,20 +225,18 @@ public class questionRandom101 : MonoBehaviour
         // Operands are each at most 99, so the sum is at most 198, which fits inside the 0 to 199
         // pool used by getBogusAnswers.
         answer1 = questionOneValueOne + questionOneValueTwo;
+        answer2 = answer3 = answer4 = answer5 = answer6 = answer7 = answer8 = answer9 = answer10 = answer1;
 
         getBogusAnswers();
 
-        // bogusBox1 to bogusBox6 stay 0 when isQuestion1 is false, because getBogusAnswers only
-        // fills them in that case.
         RuntimeServices.SetProperty(box1.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, bogusBox1));
         RuntimeServices.SetProperty(box2.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, bogusBox2));
         RuntimeServices.SetProperty(box3.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, bogusBox3));
         RuntimeServices.SetProperty(box4.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, bogusBox4));
         RuntimeServices.SetProperty(box5.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, bogusBox5));
         RuntimeServices.SetProperty(box6.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, bogusBox6));
-        // Only answer1 is ever assigned; the other answers keep their default of 0, so turning on
-        // a different isQuestion flag shows 0 here. With several flags on, the last one that is
-        // true sets the text.
+        // Every answer holds the sum shown in the question. With several flags on, the last one
+        // that is true sets the text.
         if (isQuestion1) RuntimeServices.SetProperty(actualAnswerBox7.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, answer1));
         if (isQuestion2) RuntimeServices.SetProperty(actualAnswerBox7.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, answer2));
         if (isQuestion3) RuntimeServices.SetProperty(actualAnswerBox7.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, answer3));
@@ -279,8 +277,6 @@ public class questionRandom101 : MonoBehaviour
             arr[i] = (int)list[num2];
             list.RemoveAt(num2);
         }
-        if (isQuestion1) {
-
             // Non-short-circuit OR checks all six slots. If any equals the correct sum, the whole
             // draw is retried by recursion, so the shown wrong answers never contain answer1.
             if (arr[0] == answer1 | arr[1] == answer1 | arr[2] == answer1 | arr[3] == answer1 | arr[4] == answer1 | arr[5] == answer1) {
@@ -293,7 +289,6 @@ public class questionRandom101 : MonoBehaviour
             bogusBox5 = arr[4];     
             bogusBox6 = arr[5];     
             }
-        }
     }
 
     public virtual void Main()

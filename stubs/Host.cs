@@ -76,7 +76,8 @@ namespace StandIn
         /// <summary>True where the last frame's GUI showed this text.</summary>
         public static bool Shows(string text) => GUI.shown.Any(c => c.text == text);
 
-        /// <summary>Presses and releases the left mouse button over the first control shown with this text (or of this kind), one frame each.</summary>
+        /// <summary>Presses the left mouse button over the first control shown with this text (or of
+        /// this kind) for a frame, releases it for a frame, then runs one more so the GUI shows the result.</summary>
         public static void Click(string textOrKind)
         {
             Rect r = GUI.shown.First(c => c.text == textOrKind || c.kind == textOrKind).rect;
@@ -84,7 +85,7 @@ namespace StandIn
             Hold("mouse 0");
             Run();
             Hold("mouse 0", false);
-            Run();
+            Run(2);
         }
     }
 }
