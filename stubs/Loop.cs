@@ -190,7 +190,7 @@ namespace UnityEngine
                 foreach (GameObject o in objects.Where(o => !o.keep && o.transform.parent == null).ToList()) Remove(o);
             }
             Input.EndFrame();
-            now += Time.deltaTime;
+            now += 0.02 * Time.timeScale;
         }
     }
 
