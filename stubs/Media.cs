@@ -88,8 +88,8 @@ namespace UnityEngine
 
     public class Mesh : Object
     {
-        public int[] triangles { get; set; } = new int[0];
-        public int vertexCount { get; set; }
+        public int[] triangles { get; } = new int[0];
+        public int vertexCount => 0;
     }
 
     public class MeshFilter : Component

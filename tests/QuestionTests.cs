@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using StandIn;
 using UnityEngine;
@@ -13,23 +14,25 @@ public class QuestionTests : Scenes
         return o;
     }
 
-    static Transform[] Slots() => Enumerable.Range(1, 7).Select(i => Make("slot" + i, i).transform).ToArray();
-
     static int[] Values(params GameObject[] boxes) => boxes.Select(o => int.Parse(Text(o))).ToArray();
 
-    questionRandom101 Addition(int flag)
+    /// <summary>The question's script with its boxes, seven slots (x 1 to 7), question and confirmation.</summary>
+    static T Level<T>(Action<T> set) where T : Component
     {
-        questionRandom101 q = Add<questionRandom101>(Make("level"));
-        typeof(questionRandom101).GetField("isQuestion" + flag).SetValue(q, true);
-        q.multipleChoiceBox1 = q.box1 = Box("answer01"); q.multipleChoiceBox2 = q.box2 = Box("answer02");
-        q.multipleChoiceBox3 = q.box3 = Box("answer03"); q.multipleChoiceBox4 = q.box4 = Box("answer04");
-        q.multipleChoiceBox5 = q.box5 = Box("answer05"); q.multipleChoiceBox6 = q.box6 = Box("answer06");
-        q.multipleChoiceAnswerBox7 = q.actualAnswerBox7 = Box("answer07");
-        Transform[] s = Slots();
-        q.answerBoxPosition1 = s[0]; q.answerBoxPosition2 = s[1]; q.answerBoxPosition3 = s[2]; q.answerBoxPosition4 = s[3];
-        q.answerBoxPosition5 = s[4]; q.answerBoxPosition6 = s[5]; q.answerBoxPosition7 = s[6];
-        q.randomQuestion = Box("question");
-        q.confirmationAnswer = Box("confirmation");
+        T q = Add(Make("level"), set);
+        void Set(string field, object value) => typeof(T).GetField(field).SetValue(q, value);
+        for (int i = 1; i <= 6; i++)
+        {
+            GameObject box = Box("answer0" + i);
+            Set("box" + i, box);
+            Set("multipleChoiceBox" + i, box);
+        }
+        GameObject answer = Box("answer07");
+        Set("actualAnswerBox7", answer);
+        Set("multipleChoiceAnswerBox7", answer);
+        for (int i = 1; i <= 7; i++) Set("answerBoxPosition" + i, Make("slot" + i, i).transform);
+        Set("randomQuestion", Box("question"));
+        Set("confirmationAnswer", Box("confirmation"));
         return q;
     }
 
@@ -48,7 +51,7 @@ public class QuestionTests : Scenes
     [InlineData(5)]
     public void AdditionAsksAndPlacesTheAnswerAmongSixDistinctWrongOnesWhateverTheFlag(int flag)
     {
-        questionRandom101 q = Addition(flag);
+        questionRandom101 q = Level<questionRandom101>(a => typeof(questionRandom101).GetField("isQuestion" + flag).SetValue(a, true));
         Host.Run();
 
         string[] sum = Text(q.randomQuestion).TrimEnd('?', '=').Split('+');
@@ -66,15 +69,7 @@ public class QuestionTests : Scenes
     [InlineData(5, 200)]
     public void SubtractionDrawsOperandsByGameTypeAndPlacesOneObstacle(int gameType, int wrongTop)
     {
-        QuestionRandomSub1 q = Add<QuestionRandomSub1>(Make("level"), s => { s.gameType = gameType; s.isQuestion3 = true; });
-        q.multipleChoiceBox1 = q.box1 = Box("b1"); q.multipleChoiceBox2 = q.box2 = Box("b2"); q.multipleChoiceBox3 = q.box3 = Box("b3");
-        q.multipleChoiceBox4 = q.box4 = Box("b4"); q.multipleChoiceBox5 = q.box5 = Box("b5"); q.multipleChoiceBox6 = q.box6 = Box("b6");
-        q.multipleChoiceAnswerBox7 = q.actualAnswerBox7 = Box("b7");
-        Transform[] s = Slots();
-        q.answerBoxPosition1 = s[0]; q.answerBoxPosition2 = s[1]; q.answerBoxPosition3 = s[2]; q.answerBoxPosition4 = s[3];
-        q.answerBoxPosition5 = s[4]; q.answerBoxPosition6 = s[5]; q.answerBoxPosition7 = s[6];
-        q.randomQuestion = Box("question");
-        q.confirmationAnswer = Box("confirmation");
+        QuestionRandomSub1 q = Level<QuestionRandomSub1>(s => { s.gameType = gameType; s.isQuestion3 = true; });
         q.obstacle1 = Prefab("rock"); q.obstacle2 = Prefab("rock"); q.obstacle3 = Prefab("rock"); q.obstacle4 = Prefab("rock");
         q.obstaclePosition1 = Make("o1", 0, 10).transform; q.obstaclePosition2 = Make("o2", 0, 20).transform;
         q.obstaclePosition3 = Make("o3", 0, 30).transform; q.obstaclePosition4 = Make("o4", 0, 40).transform;
