@@ -175,8 +175,9 @@ public class FlightControl : MonoBehaviour {
 		FlightSim.trueDrag = trueDrag * speedConst;
 		FlightSim.attitude = attitude;
 		FlightSim.maxSpeed = maxSpeed;
-		FlightSim.heading = flyer.eulerAngles.y;
-		FlightSim.bank = flyer.eulerAngles.z > 180 ? flyer.eulerAngles.z - 360 : flyer.eulerAngles.z;
+		Vector3 flyerAngles = flyer.eulerAngles;
+		FlightSim.heading = flyerAngles.y;
+		FlightSim.bank = flyerAngles.z > 180 ? flyerAngles.z - 360 : flyerAngles.z;
 		FlightSim.altitude = (int)flyer.position.y;
 		
 	}

@@ -128,7 +128,8 @@ namespace UnityEngine
             Vector3 mouse = Input.mousePosition;
             GameObject over = Live().SelectMany(o => o.components).OfType<GUITexture>()
                 .FirstOrDefault(g => g.enabled && g.HitTest(mouse))?.gameObject;
-            if (over == null && Camera.main != null && Physics.Raycast(Camera.main.ScreenPointToRay(mouse), out RaycastHit hit))
+            Camera eye = Camera.main;
+            if (over == null && eye != null && Physics.Raycast(eye.ScreenPointToRay(mouse), out RaycastHit hit))
                 over = hit.transform.gameObject;
             if (over != hovered)
             {
