@@ -49,6 +49,12 @@ namespace StandIn
             for (int i = 0; i < frames; i++) Scene.RunFrame();
         }
 
+        /// <summary>The game loses (true) or regains (false) focus: OnApplicationPause to every live object.</summary>
+        public static void Pause(bool paused)
+        {
+            foreach (GameObject o in Scene.Live()) Scene.Send(o, "OnApplicationPause", paused);
+        }
+
         /// <summary>Holds or releases a key ("left", "escape"), a button ("Fire1") or a mouse button ("mouse 0").</summary>
         public static void Hold(string name, bool held = true)
         {

@@ -160,8 +160,38 @@ namespace UnityEngine
         Transform parentTransform;
         internal List<Transform> children = new List<Transform>();
 
-        public Vector3 position { get; set; }
-        public Quaternion rotation { get; set; } = Quaternion.identity;
+        Vector3 place;
+        Quaternion facing = Quaternion.identity;
+
+        /// <summary>Moving an object moves its children by as much.</summary>
+        public Vector3 position
+        {
+            get => place;
+            set
+            {
+                Vector3 shift = value - place;
+                place = value;
+                foreach (Transform child in children) child.position += shift;
+            }
+        }
+
+        /// <summary>Turning an object turns its children with it, about its position.</summary>
+        public Quaternion rotation
+        {
+            get => facing;
+            set
+            {
+                float n = facing.x * facing.x + facing.y * facing.y + facing.z * facing.z + facing.w * facing.w;
+                Quaternion change = value * new Quaternion(-facing.x / n, -facing.y / n, -facing.z / n, facing.w / n);
+                facing = value;
+                foreach (Transform child in children)
+                {
+                    child.position = place + change * (child.position - place);
+                    child.rotation = change * child.rotation;
+                }
+            }
+        }
+
         public Vector3 eulerAngles => rotation.eulerAngles;
         public Vector3 forward => rotation * Vector3.forward;
         public Vector3 up => rotation * Vector3.up;

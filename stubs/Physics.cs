@@ -76,8 +76,11 @@ namespace UnityEngine
         public float drag { get; set; }
         public bool isKinematic { get; set; }
 
-        /// <summary>Changes velocity by force over mass (1) for one step.</summary>
-        public void AddForce(Vector3 force) => velocity += force * Time.deltaTime;
+        /// <summary>Changes velocity by force over mass (1) for one step; a kinematic body takes no force.</summary>
+        public void AddForce(Vector3 force)
+        {
+            if (!isKinematic) velocity += force * Time.deltaTime;
+        }
         public void AddForce(float x, float y, float z) => AddForce(new Vector3(x, y, z));
     }
 

@@ -156,14 +156,14 @@ public class FlightTests : Scenes
     }
 
     [Fact]
-    public void TheKinematicVersionPushesForward()
+    public void TheKinematicVersionsPushMovesNothing()
     {
         GameObject o = Make("craft");
         Rigidbody body = Add<Rigidbody>(o);
         Add<playerFlightControlMacOSXE>(o);
         Host.Run(5);
         Assert.True(body.isKinematic);
-        Assert.Equal(1, body.velocity.z, 3);
+        Assert.Equal(0, body.velocity.z);
         Assert.Equal(0, o.transform.position.z);
     }
 

@@ -54,11 +54,19 @@ public class MenuTests : Scenes
     }
 
     [Fact]
-    public void ApplicationPauseUnpausesAudioAndStopsBackgroundRunning()
+    public void LosingOrRegainingFocusUnpausesAudioAndStopsBackgroundRunningOnTheOpenMenuAndThePlayScreen()
     {
-        GameObject o = SerialScreen();
+        Menu();
+        Application.runInBackground = true;
+        Host.Pause(true);
+        Assert.False(AudioListener.pause);
+        Assert.False(Application.runInBackground);
+
+        Host.Reset();
+        SerialScreen();
+        Host.Run();
         AudioListener.pause = Application.runInBackground = true;
-        o.SendMessage("OnApplicationPause", true);
+        Host.Pause(false);
         Assert.False(AudioListener.pause);
         Assert.False(Application.runInBackground);
     }

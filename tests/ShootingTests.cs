@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using StandIn;
 using UnityEngine;
@@ -199,31 +200,46 @@ public class ShootingTests : Scenes
     }
 
     [Fact]
-    public void WeaponsAlternatePodsOncePerReloadUntilAmmoRunsOutAndKeysSwitchThem()
+    public void WeaponsOnAFlyingPlaneFireFromThePodsInTurnOncePerReloadUntilAmmoRunsOutAndKeysSwitchThem()
     {
-        GameObject root = Solid("weapons");
+        GameObject plane = Plane();
+        GameObject root = Make("weapons", 0, 100);
+        root.transform.parent = plane.transform;
         Add<Weapons>(root);
         Rigidbody shell = Prefab("shell", body: true).GetComponent<Rigidbody>();
         PlayerFire[] guns = new PlayerFire[2];
         for (int i = 0; i < 2; i++)
         {
-            GameObject gun = Make("gun" + i);
+            GameObject gun = Make("gun" + i, 0, 100);
             gun.transform.parent = root.transform;
             guns[i] = Add<PlayerFire>(gun, f =>
             {
                 f.projectile = shell; f.reloadTime = 0.1f; f.ammoCount = 3;
-                f.leftPod = Make("left", -1).transform; f.rightPod = Make("right", 1).transform;
+                f.leftPod = Make("left", -1, 100).transform; f.rightPod = Make("right", 1, 100).transform;
+                f.leftPod.parent = f.rightPod.parent = gun.transform;
             });
         }
         Host.Run();
         Assert.False(guns[1].gameObject.active);
+        Host.Axis("Throttle", -1);
+        Host.Axis("Yaw", 1);
+        Host.Run(50);
+        Assert.True(plane.transform.position.z > 1 && plane.transform.eulerAngles.y > 1);
+
         Host.Hold("Fire1");
-        Host.Run(4);
-        Assert.Single(Clones("shell"));
-        Host.Run(30);
-        GameObject[] shells = Clones("shell");
-        Assert.Equal(3, shells.Length);
-        Assert.Equal(new[] { -1f, 1f, -1f }, shells.Select(s => s.transform.position.x < 0 ? -1f : 1f));
+        List<(int frame, string pod)> shots = new List<(int, string)>();
+        for (int frame = 0; frame < 30; frame++)
+        {
+            Host.Run();
+            GameObject[] shells = Clones("shell");
+            if (shells.Length == shots.Count) continue;
+            Transform shot = shells.Last().transform;
+            Transform pod = new[] { guns[0].leftPod, guns[0].rightPod }.OrderBy(p => Vector3.Distance(p.position, shot.position)).First();
+            Assert.Equal(0, Vector3.Distance(pod.position, shot.position), 3);
+            Assert.Equal(0, Vector3.Distance(plane.transform.forward * 20, shot.GetComponent<Rigidbody>().velocity), 3);
+            shots.Add((frame, pod.name));
+        }
+        Assert.Equal(new[] { (0, "left"), (6, "right"), (12, "left") }, shots);
         Assert.Equal(0, guns[0].ammoCount);
 
         Host.Hold("Fire1", false);
