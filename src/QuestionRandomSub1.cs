@@ -517,7 +517,7 @@ public class QuestionRandomSub1 : MonoBehaviour
 	getQuestionValueOneAndTwo();
 	
 	//randomize posision
-	randomPosition1 = Random.Range(0,6);
+	randomPosition1 = Random.Range(0,7);
 	
 	//call the object to move position of bogus boxes
 	moveBogusAnswersRndmPositions();

@@ -13,7 +13,7 @@ public class WaypointGUI : MonoBehaviour {
 	void Update() {
 	
 		if(waypoint != null) {
-			heading.z = Vector3.Angle(waypoint.position, transform.forward);
+			heading = waypoint.position - transform.position;
 			dirNum = AngleDir(transform.forward, heading, transform.up);
 			distance2 = (int)Vector3.Distance(transform.position, waypoint.position);
 			

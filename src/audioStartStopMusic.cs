@@ -25,8 +25,10 @@ public class audioStartStopMusic : MonoBehaviour {
 				bool trueBool = true;
         if (!isMusicPlay)
 						GetComponent<AudioSource>().Stop();
-		if(audioStopStart.restartMusicFromTut == trueBool)
+		if(audioStopStart.restartMusicFromTut == trueBool) {
 				GetComponent<AudioSource>().Play();
+				audioStopStart.restartMusicFromTut = false;
+		}
         
 		}
     

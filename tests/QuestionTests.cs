@@ -87,5 +87,6 @@ public class QuestionTests : Scenes
         AssertAnswerAmongWrongOnes(a - b, Values(boxes), wrongTop, q.actualAnswerBox7, boxes);
         GameObject rock = Assert.Single(Clones("rock"));
         Assert.Contains(rock.transform.position.y, new[] { 10f, 20f, 30f });
+        Assert.Equal(7, Enumerable.Range(0, 300).Select(_ => { q.Start(); return q.actualAnswerBox7.transform.position.x; }).Distinct().Count());
     }
 }

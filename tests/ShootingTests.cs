@@ -159,7 +159,8 @@ public class ShootingTests : Scenes
     public void ThePlaneFliesOnThrottleTurnsOnItsAxesAndTheHudShowsIt()
     {
         GameObject plane = Plane();
-        Add<WaypointGUI>(plane, w => w.waypoint = Make("waypoint", 10, 100, 10).transform);
+        Transform waypoint = Make("waypoint", 10, 100, 10).transform;
+        Add<WaypointGUI>(plane, w => w.waypoint = waypoint);
         Add<HUD>(Make("hud"));
         Host.Axis("Throttle", -1);
         Host.Axis("Roll", 1);
@@ -185,6 +186,13 @@ public class ShootingTests : Scenes
 
         Host.Click("Toggle Hud");
         Assert.False(Host.Shows("Bank - " + FlightSim.bank));
+
+        foreach (int side in new[] { 1, -1 })
+        {
+            waypoint.position = plane.transform.position + plane.transform.rotation * new Vector3(side * 10, 0, 10);
+            Host.Run();
+            Assert.Equal(-side, Math.Sign(WaypointGUI.angle2));
+        }
     }
 
     [Fact]

@@ -25,6 +25,7 @@ public class WorldTests : Scenes
         Add<audioStopStart>(Make("tutorial scene"), s => s.isStartMusic = true);
         Host.Run();
         Assert.True(source.isPlaying);
+        Assert.False(audioStopStart.restartMusicFromTut);
     }
 
     [Fact]
