@@ -50,10 +50,7 @@ namespace StandIn
         }
 
         /// <summary>The game loses (true) or regains (false) focus: OnApplicationPause to every live object.</summary>
-        public static void Pause(bool paused)
-        {
-            foreach (GameObject o in Scene.Live()) Scene.Send(o, "OnApplicationPause", paused);
-        }
+        public static void Pause(bool paused) => Scene.SendAll("OnApplicationPause", paused);
 
         /// <summary>Holds or releases a key ("left", "escape"), a button ("Fire1") or a mouse button ("mouse 0").</summary>
         public static void Hold(string name, bool held = true)

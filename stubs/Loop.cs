@@ -50,9 +50,9 @@ namespace UnityEngine
             foreach (MonoBehaviour script in Scripts(target)) Call(script, method, arg);
         }
 
-        static void SendAll(string method)
+        internal static void SendAll(string method, object arg = null)
         {
-            foreach (GameObject o in Live()) Send(o, method, null);
+            foreach (GameObject o in Live()) Send(o, method, arg);
         }
 
         /// <summary>Calls a message by name, whatever its access, with its one argument where it takes one.</summary>

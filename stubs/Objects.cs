@@ -154,7 +154,7 @@ namespace UnityEngine
 
     public enum Space { World, Self }
 
-    /// <summary>World pose of an object; children do not follow their parent's motion.</summary>
+    /// <summary>World pose of an object; its children follow it.</summary>
     public class Transform : Component
     {
         Transform parentTransform;
