@@ -120,9 +120,9 @@ public class FlightControl : MonoBehaviour {
 		}
 		
 		
-		// With maxSpeed 100 and 75 percent it steps down only while trueThrust is under 75;
+		// With maxSpeed 100 and 75 percent it steps down only while the speed is under 75;
 		// otherwise it stays at the bound.
-		if(smoothRotation >= maxSmooth && trueThrust < maxSpeed * (maxControlSpeedPercent/100)) {
+		if(smoothRotation >= maxSmooth && trueThrust * speedConst < maxSpeed * (maxControlSpeedPercent/100)) {
 			smoothRotation -= 0.1f;
 		}
 
@@ -157,9 +157,8 @@ public class FlightControl : MonoBehaviour {
 
 		//Otherwise known as the leveling out script
 		
-		if(trueThrust <= maxSpeed/levelFlightPercent) {
-			// Reached when trueThrust is at most maxSpeed/levelFlightPercent, e.g. 100/50 = 2; a
-			// levelFlightPercent of 0 makes the bound infinite.
+		if(trueThrust * speedConst <= maxSpeed * levelFlightPercent / 100) {
+			// Reached while the speed is at most levelFlightPercent of maxSpeed, e.g. 50 of 100.
 			nosePitch = Mathf.Lerp(nosePitch, maxDiveForce, noseDiveConst * Time.deltaTime);
 		}
 		
@@ -187,12 +186,12 @@ public class FlightControl : MonoBehaviour {
 		//final position, rotation changes
 	
 		if(Input.GetButton("Airbrake"))
-			dragConst = Mathf.Lerp(trueThrust, 0, airbrakeConst * Time.deltaTime);
+			trueDrag = Mathf.Lerp(trueThrust, 0, airbrakeConst * Time.deltaTime);
 		
 		// GetButtonDown is true only on the press frame, so this decay also runs while the
 		// airbrake is held, after the line above restarts from trueThrust.
-		if(!Input.GetButtonDown("Airbrake") && dragConst != 0)
-			dragConst = Mathf.Lerp(dragConst, 0, 25 * Time.deltaTime);
+		if(!Input.GetButtonDown("Airbrake") && trueDrag != 0)
+			trueDrag = Mathf.Lerp(trueDrag, 0, 25 * Time.deltaTime);
 	
 		// Moves along local z each physics step; there is no move once trueThrust exceeds
 		// maxSpeed.

@@ -13,7 +13,7 @@ public class GUIfireButtonIphoneRect : MonoBehaviour
     {
         for (int i = 0; i < Input.touchCount; i++)
         {
-            if (Input.GetTouch(i).phase == TouchPhase.Began)
+            if (Input.GetTouch(i).phase == TouchPhase.Began || Input.GetTouch(i).phase == TouchPhase.Ended)
             {
                 Touch touch = Input.GetTouch(i);
                 // Fires only if the button is clicked and Input.mousePosition lies inside

@@ -5,7 +5,7 @@ using UnityEngine;
 public class LOD : MonoBehaviour {
 	public GameObject HighRes;
 	public GameObject LowRes;
-	public object distance1;
+	public float distance1;
 	
 	public virtual void Start() {
 		HighRes.SetActiveRecursively(true);

@@ -13,7 +13,7 @@ public class button3D : MonoBehaviour {
 		    Vector2 pos = atouch.position;
 		    Ray ray = Camera.main.ScreenPointToRay(new Vector3(atouch.position.x, atouch.position.y));
 		    var hit = new RaycastHit();
-		    if (GetComponent<Collider>().Raycast(ray, out hit, 1000) && hit.transform.name == @object.name) {
+		    if (atouch.phase == TouchPhase.Began && GetComponent<Collider>().Raycast(ray, out hit, 1000) && hit.transform.name == @object.name) {
 			    Instantiate(prefabBullet, transform.position, transform.rotation);
             }
         }

@@ -6,12 +6,12 @@ public class characterSelection : MonoBehaviour {
     private int myCharacter;
     public RaycastHit hit;
                         
-    public virtual void Awake() {
+    public virtual void Update() {
 		Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 		if (Input.GetMouseButtonUp (0)) {
 			if (Physics.Raycast(ray, out hit, 100))
 			{
-				myIDnumber = myCharacter;
+				myCharacter = myIDnumber;
 				Application.LoadLevel(1);
 			}
 		}

@@ -12,7 +12,7 @@ public class launchFireBall : MonoBehaviour {
 			// Spawns at this transform's position and rotation, so the shot inherits the
 			// launcher's facing.
 			clonedProjectile = (Rigidbody)((object)UnityEngine.Object.Instantiate(this.projectile, this.transform.position, this.transform.rotation));
-			UnityEngine.Object.Destroy(clonedProjectile, 1.0f);
+			UnityEngine.Object.Destroy(clonedProjectile.gameObject, 1.0f);
 			// Sets 100 units per second along the launcher's local forward axis.
 			clonedProjectile.velocity = this.transform.TransformDirection(Vector3.forward * 100.0f);
 		}

@@ -4,7 +4,7 @@ using UnityScript.Lang;
 public class playerFlightControlMacOSXE : MonoBehaviour {
 	public virtual void FixedUpdate ()
 	{
-		this.rigidbody.isKinematic = true;
+		this.rigidbody.isKinematic = false;
 		this.rigidbody.AddForce(Vector3.forward * 10.0f);
 	}
 

@@ -64,16 +64,15 @@ public class CharacterTests : Scenes
     }
 
     [Fact]
-    public void AMouseUpOverACharacterWhenSelectionWakesLoadsLevelOne()
+    public void AMouseUpOverACharacterLoadsLevelOne()
     {
         Eye();
         Solid("character", 0, 0, 10);
-        Host.MouseAt(400, 300);
-        Host.Hold("mouse 0");
-        Host.Run();
-        Host.Hold("mouse 0", false);
         Add<characterSelection>(Make("selection"));
         Host.Run();
+        ClickAt(0, 0);
+        Assert.NotEqual(1, Application.loadedLevel);
+        ClickAt(400, 300);
         Assert.Equal(1, Application.loadedLevel);
     }
 

@@ -156,15 +156,16 @@ public class FlightTests : Scenes
     }
 
     [Fact]
-    public void TheKinematicVersionsPushMovesNothing()
+    public void ThePushVersionDrivesItsBodyForward()
     {
         GameObject o = Make("craft");
         Rigidbody body = Add<Rigidbody>(o);
+        body.isKinematic = true;
         Add<playerFlightControlMacOSXE>(o);
         Host.Run(5);
-        Assert.True(body.isKinematic);
-        Assert.Equal(0, body.velocity.z);
-        Assert.Equal(0, o.transform.position.z);
+        Assert.False(body.isKinematic);
+        Assert.True(body.velocity.z > 0);
+        Assert.True(o.transform.position.z > 0);
     }
 
     [Theory]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using StandIn;
 using UnityEngine;
 using Xunit;
@@ -37,7 +38,7 @@ public class ShootingTests : Scenes
         Rigidbody shot = Assert.Single(Clones("fireball")).GetComponent<Rigidbody>();
         Assert.Equal(100, shot.velocity.x, 1);
         Host.Run(50);
-        Assert.False(shot);
+        Assert.Empty(Clones("fireball"));
     }
 
     [Fact]
@@ -71,7 +72,12 @@ public class ShootingTests : Scenes
         GameObject button = Solid("fire", 0, 0, 10);
         Add<button3D>(button, b => { b.@object = button; b.prefabBullet = Prefab("bullet").transform; });
         Host.Touches(TouchAt(400, 300));
-        Host.Run(2);
+        Host.Run();
+        for (int i = 0; i < 3; i++)
+        {
+            Host.Touches(TouchAt(400, 300, TouchPhase.Stationary));
+            Host.Run();
+        }
         Assert.Single(Clones("bullet"));
 
         GameObject level = Solid("level", 0, 0, 10);
@@ -115,7 +121,7 @@ public class ShootingTests : Scenes
         Assert.Empty(Clones("rect"));
         Assert.Empty(Clones("touch"));
 
-        ClickAt(64, 240, TouchAt(64, 64));
+        ClickAt(64, 240, TouchAt(64, 64, TouchPhase.Ended));
         Assert.Single(Clones("rect"));
         Assert.Single(Clones("touch"));
     }
@@ -193,6 +199,17 @@ public class ShootingTests : Scenes
             Host.Run();
             Assert.Equal(-side, Math.Sign(WaypointGUI.angle2));
         }
+
+        float[] steps = new float[2];
+        for (int i = 0; i < 2; i++)
+        {
+            Host.Hold("Airbrake", i == 1);
+            Vector3 before = plane.transform.position;
+            Host.Run();
+            steps[i] = Vector3.Dot(plane.transform.position - before, plane.transform.forward);
+        }
+        Assert.True(FlightSim.trueDrag > 0);
+        Assert.True(steps[1] < steps[0] * 0.7f, steps[0] + " " + steps[1]);
     }
 
     [Fact]
@@ -205,6 +222,19 @@ public class ShootingTests : Scenes
         Assert.Equal(0, FlightSim.trueSpeed);
         Assert.Equal(0, plane.transform.position.z, 3);
         Assert.True(FlightSim.attitude > 0);
+    }
+
+    [Fact]
+    public void AboveTheLevelFlightAndControlSpeedsTheNoseStaysUpAndTheControlsStayAtTheirBound()
+    {
+        FlightControl f = Plane().GetComponent<FlightControl>();
+        f.levelFlightPercent = 50; f.maxDiveForce = 30; f.noseDiveConst = 1; f.minSmooth = 0; f.maxSmooth = 0.5f;
+        Host.Axis("Throttle", -1);
+        Host.Run(100);
+        Func<string, object> field = name => typeof(FlightControl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        Assert.True(FlightSim.trueSpeed > 75);
+        Assert.InRange((float)field("nosePitch"), 0, 1);
+        Assert.True((float)field("smoothRotation") >= 0.5f, field("nosePitch") + " " + field("smoothRotation"));
     }
 
     [Fact]
