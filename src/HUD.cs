@@ -41,8 +41,8 @@ public class HUD : MonoBehaviour {
 		}
 
 		// Mean of the per-frame rate samples since the last reset; samples of 60 and 30 show
-		// 45.00.
-		GUI.Label ( new Rect ( 10, 170, 150, 20 ), "FPS - " + ( accum / frames ).ToString ( "f2" ) );
+		// 45.00, and no samples yet show 0.00.
+		GUI.Label ( new Rect ( 10, 170, 150, 20 ), "FPS - " + ( frames > 0 ? accum / frames : 0 ).ToString ( "f2" ) );
 		
 		//
 		// Updates the FPS counter every 0.5 seconds

@@ -109,7 +109,7 @@ public class QuestionRandomSub1 : MonoBehaviour
 	{
 		//Get Random integer
 		//----------------Obstacle mxing decided here---------------
-		int getAnObstacle = Random.Range(1,4);
+		int getAnObstacle = Random.Range(1,6);
 		
 		if(getAnObstacle == 1) 
 		{

@@ -11,8 +11,8 @@ public class musicPlay : MonoBehaviour {
 
 	public virtual void Awake ()
 	{
-		// The int overload of Range excludes its upper bound, so only 0, 1 or 2 come out.
-		this.songToPlay = (int)(UnityEngine.Random.Range(0, 3));
+		// The int overload of Range excludes its upper bound, so 0, 1, 2 or 3 come out.
+		this.songToPlay = (int)(UnityEngine.Random.Range(0, 4));
 		if (this.songToPlay == 0) {
 			this.audio.clip = this.song1;
 			this.audio.Play();
@@ -26,7 +26,7 @@ public class musicPlay : MonoBehaviour {
 			this.audio.Play();
 		}
 		if (this.songToPlay == 3) {
-			this.audio.clip = this.song3;
+			this.audio.clip = this.song4;
 			this.audio.Play();
 		}
 	}

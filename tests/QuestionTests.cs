@@ -86,7 +86,7 @@ public class QuestionTests : Scenes
         GameObject[] boxes = { q.box1, q.box2, q.box3, q.box4, q.box5, q.box6 };
         AssertAnswerAmongWrongOnes(a - b, Values(boxes), wrongTop, q.actualAnswerBox7, boxes);
         GameObject rock = Assert.Single(Clones("rock"));
-        Assert.Contains(rock.transform.position.y, new[] { 10f, 20f, 30f });
+        Assert.Contains(rock.transform.position.y, new[] { 10f, 20f, 30f, 40f, 50f });
         Assert.Equal(7, Enumerable.Range(0, 300).Select(_ => { q.Start(); return q.actualAnswerBox7.transform.position.x; }).Distinct().Count());
     }
 }

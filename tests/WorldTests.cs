@@ -29,14 +29,14 @@ public class WorldTests : Scenes
     }
 
     [Fact]
-    public void ALevelPlaysOneOfThreeSongs()
+    public void ALevelPlaysOneOfItsFourSongs()
     {
         GameObject o = Make("level music");
         AudioSource source = Sound(o);
         AudioClip[] songs = Enumerable.Range(1, 4).Select(i => new AudioClip { name = "song" + i, length = 60 }).ToArray();
         Add<musicPlay>(o, m => { m.song1 = songs[0]; m.song2 = songs[1]; m.song3 = songs[2]; m.song4 = songs[3]; });
         Host.Run();
-        Assert.Contains(source.clip, songs.Take(3));
+        Assert.Contains(source.clip, songs);
         Assert.True(source.isPlaying);
     }
 
