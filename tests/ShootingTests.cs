@@ -234,7 +234,7 @@ public class ShootingTests : Scenes
         Func<string, object> field = name => typeof(FlightControl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
         Assert.True(FlightSim.trueSpeed > 75);
         Assert.InRange((float)field("nosePitch"), 0, 1);
-        Assert.True((float)field("smoothRotation") >= 0.5f, field("nosePitch") + " " + field("smoothRotation"));
+        Assert.True((float)field("smoothRotation") >= 0.5f);
     }
 
     [Fact]
