@@ -17,7 +17,7 @@ public class GUITextureIphoneBtn : MonoBehaviour
                 // per frame.
                 if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position))
                 {
-                    var _bullet = Instantiate(prefabBullet, transform.position, transform.rotation);
+                    Instantiate(prefabBullet, transform.position, transform.rotation);
                 }
             }
         }

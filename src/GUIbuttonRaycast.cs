@@ -11,9 +11,8 @@ public class GUIbuttonRaycast : MonoBehaviour
         if (Input.touchCount > 0)
         {
             // Only the first touch is tested, on every frame it is held, not just when it begins.
-            Touch _touch = Input.GetTouch(0);
-            Vector2 _touchPos = _touch.position;
-            Ray ray = Camera.main.ScreenPointToRay(new Vector3(_touch.position.x, _touch.position.y));
+            Touch touch = Input.GetTouch(0);
+            Ray ray = Camera.main.ScreenPointToRay(new Vector3(touch.position.x, touch.position.y));
             RaycastHit hit = new RaycastHit();
             if (collider.Raycast(ray, out hit, 1000f) && hit.transform.name == @object.name)
                 Application.LoadLevel(4);

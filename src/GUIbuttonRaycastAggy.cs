@@ -18,9 +18,9 @@ public class GUIbuttonRaycastAggy : MonoBehaviour
     {
         if (Input.GetMouseButtonDown(0))
         {
-            var _hit = new RaycastHit();
+            var hit = new RaycastHit();
             Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-            if (Physics.Raycast(ray, out _hit) && _hit.transform.name == @object.name)
+            if (Physics.Raycast(ray, out hit) && hit.transform.name == @object.name)
             {
                 // Stores character 1 before the delayed scene load, so the next scene can read the
                 // choice.

@@ -17,10 +17,10 @@ public class GUIbuttonRaycastArithmemouse : MonoBehaviour
     {
         if (Input.GetMouseButtonDown(0))
         {
-            var _hit = new RaycastHit();
+            var hit = new RaycastHit();
             Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             // Matching is by name, not by reference.
-            if (Physics.Raycast(ray, out _hit) && _hit.transform.name == @object.name)
+            if (Physics.Raycast(ray, out hit) && hit.transform.name == @object.name)
             {
                 // Character 2 is saved before scene 2 loads; Aggy and Toby use 1 and 3 under the
                 // same key.

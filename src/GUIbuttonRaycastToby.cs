@@ -17,9 +17,9 @@ public class GUIbuttonRaycastToby : MonoBehaviour
     {
         if (Input.GetMouseButtonDown(0))
         {
-            var _hit = new RaycastHit();
+            var hit = new RaycastHit();
             Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-            if (Physics.Raycast(ray, out _hit) && _hit.transform.name == @object.name)
+            if (Physics.Raycast(ray, out hit) && hit.transform.name == @object.name)
             {
                 // Saves character 3 under the shared key before the delayed load.
                 PlayerPrefs.SetInt("Character Selected", 3);

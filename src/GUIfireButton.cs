@@ -13,7 +13,7 @@ public class GUIfireButton : MonoBehaviour
         // 128-pixel square at the left edge, centred 60% down the screen: 480 high gives y 224.
         if (GUI.Button(new Rect(0, Screen.height * 0.6f - 64, 128, 128), string.Empty, customButton))
         {
-            var _bullet = Instantiate(prefabBullet, transform.position, transform.rotation);
+            Instantiate(prefabBullet, transform.position, transform.rotation);
         }
     }
 

@@ -20,7 +20,7 @@ public class GUIfireButtonIphoneRect : MonoBehaviour
                 // controlRect, tested in screen coordinates.
                 if (GUI.Button(new Rect(0, Screen.height * 0.6f - 64, 128, 128), string.Empty, customButton) && controlRect.Contains(Input.mousePosition))
                 {
-                    var _bullet = Instantiate(prefabBullet, transform.position, transform.rotation);
+                    Instantiate(prefabBullet, transform.position, transform.rotation);
                 }
             }
         }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [System.Serializable]
 public class GUIiphoneFireButtonBak : MonoBehaviour
@@ -53,7 +52,7 @@ public class GUIiphoneFireButtonBak : MonoBehaviour
             // Velocity points along this object's forward axis at initialSpeed.
             instantiatedProjectile.velocity = transform.TransformDirection(new Vector3(0, 0, this.initialSpeed));
             // Stops the projectile colliding with the firing object's root.
-            Physics.IgnoreCollision((Collider)RuntimeServices.Coerce(instantiatedProjectile.collider, typeof(Collider)), (Collider)RuntimeServices.Coerce(transform.root.collider, typeof(Collider)));
+            Physics.IgnoreCollision(instantiatedProjectile.collider, transform.root.collider);
             this.lastShot = Time.time;
         }
     }

@@ -26,7 +26,6 @@ public class GUIiponeFireButton : MonoBehaviour
     public virtual void Awake()
     {
         useGUILayout = true;
-        var _bulletEmmitLocation = GameObject.Find("bulletEmitLocation");
     }
 
     /// <summary>

@@ -27,8 +27,6 @@ public class HUD : MonoBehaviour {
 		
 	void OnGUI () {
 		
-		bool setToTrue = true;
-		
 		if ( GUI.Button ( new Rect ( 10, 150, 150, 20 ), "Toggle Hud" ) ) {
 		//
 		// Check to see if HUD has been toggled, and turn it on or off.
@@ -48,7 +46,7 @@ public class HUD : MonoBehaviour {
 		// Updates the FPS counter every 0.5 seconds
 		//
 		
-		if ( enableHeadsUpDisplay == setToTrue ) {
+		if ( enableHeadsUpDisplay ) {
 		
 		speedGUI = FlightSim.trueSpeed - FlightSim.trueDrag + FlightSim.afterburnerConst;
 		
@@ -65,7 +63,7 @@ public class HUD : MonoBehaviour {
 		//
 		
 		int alt = FlightSim.altitude;
-		int w = WaypointGUI.angle2;
+		int waypointAngle = WaypointGUI.angle2;
 		
 		//
 		// Assigns variables to instansiate to the HUD
@@ -90,7 +88,7 @@ public class HUD : MonoBehaviour {
 		GUI.Label ( new Rect ( 10, 110, 150, 100 ), "Distance to waypoint - " + WaypointGUI.distance2);
 		
 		// The ends are reversed, so positive angles sit toward the left of the bar.
-		w = (int) GUI.HorizontalSlider ( new Rect ( 10, 130, 150, 100 ), w, 180, -180 );
+		waypointAngle = (int) GUI.HorizontalSlider ( new Rect ( 10, 130, 150, 100 ), waypointAngle, 180, -180 );
 		}
 		
 		timeleft -= Time.deltaTime;

@@ -19,7 +19,7 @@ public class LOD : MonoBehaviour {
 	public virtual void Update() {
 		Vector3 campos = Camera.main.transform.position;
 		float distance = (transform.position - campos).sqrMagnitude;
-		if ((distance > Convert.ToSingle(distance1))) {
+		if (distance > distance1) {
 			HighRes.SetActiveRecursively(false);
 			LowRes.SetActiveRecursively(true);
 		}

@@ -8,8 +8,8 @@ public class OnCollideLoadLevel : MonoBehaviour {
 	/// <summary>
 	/// A string loads a scene by name; any other value is converted to a scene index.
 	/// </summary>
-	public virtual void OnCollisionEnter(Collision my_collider) {
-		if ((my_collider.gameObject.tag == "Player")) {
+	public virtual void OnCollisionEnter(Collision collision) {
+		if (collision.gameObject.tag == "Player") {
 			if (loadThisLevel is string) Application.LoadLevel((string)loadThisLevel);
 			else Application.LoadLevel(Convert.ToInt32(loadThisLevel));
 		}

@@ -12,9 +12,9 @@ public class OnGUITouchFix : MonoBehaviour {
 			// Shows the button in the frames the first touch begins and ends over this object's
 			// GUITexture; it fires on the release that ends the touch, at this object's pose.
 			if ((touch.phase == TouchPhase.Began || touch.phase == TouchPhase.Ended)
-					 && (guiTexture as GUIElement).HitTest(touch.position)) {
+					 && guiTexture.HitTest(touch.position)) {
 				if (GUI.Button(new Rect(0, Screen.height * 0.6f - 128 / 2, 128, 128), string.Empty, customButton)) {
-					object bullet = Instantiate(prefabBullet, transform.position, transform.rotation);
+					Instantiate(prefabBullet, transform.position, transform.rotation);
 				}
 			}
 		}

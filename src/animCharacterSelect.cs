@@ -27,13 +27,11 @@ public class animCharacterSelect : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseUp ()
 						{
-   bool selected = true;
-
-   if (isToby == selected)
+   if (isToby)
    isTobyFlying = true;
-   if (isAggy == selected)
+   if (isAggy)
    isAggyFlying = true;
-   if (isArithmemouse == selected)
+   if (isArithmemouse)
    isArithmemouseFlying = true;
 
 				}

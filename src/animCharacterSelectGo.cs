@@ -14,17 +14,15 @@ public class animCharacterSelectGo : MonoBehaviour
 	/// </summary>
 	public virtual void Update () 
 	 {
-	 bool selected = true;
-
-	 if(isToby && (animCharacterSelect.isTobyFlying == selected))
+	 if(isToby && animCharacterSelect.isTobyFlying)
 	 		{
 	 		transform.Translate(Vector3.forward*Time.deltaTime*40);	
 	 		}
-	 if(isAggy && animCharacterSelect.isAggyFlying == selected)
+	 if(isAggy && animCharacterSelect.isAggyFlying)
 	 		{
 	 		transform.Translate(Vector3.forward*Time.deltaTime*40);	
 	 		}
-	 if(isArithmemouse && animCharacterSelect.isArithmemouseFlying == selected)
+	 if(isArithmemouse && animCharacterSelect.isArithmemouseFlying)
 	 		{
 	 		transform.Translate(Vector3.forward*Time.deltaTime*40);	
 	 		}

@@ -14,10 +14,9 @@ public class animWaveHello : MonoBehaviour
 
 	public virtual IEnumerator waveArithmAtLvlStrt()
 	{
-	bool shouldWave = true;
 		// Play the wave, wait two seconds, then clear the shared flag so the wave stops being
 		// retriggered.
-		if(cameraSwitch.timeToWave == shouldWave)
+		if(cameraSwitch.timeToWave)
 		{
 			animation.CrossFade("waveHello");
 		yield return new WaitForSeconds (2);

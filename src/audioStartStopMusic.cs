@@ -7,8 +7,7 @@ public class audioStartStopMusic : MonoBehaviour {
 		
     public virtual void Awake() {
 		
-		bool trueBool = true;
-        if (isMusicPlay== trueBool) {
+        if (isMusicPlay) {
 						GetComponent<AudioSource>().Play();
 						GetComponent<AudioSource>().loop = true;
 						print("trueOrFalseI'mPlayingMainMenuMusic"+isMusicPlay);
@@ -22,10 +21,9 @@ public class audioStartStopMusic : MonoBehaviour {
 
 	
     public virtual void Update() {
-				bool trueBool = true;
         if (!isMusicPlay)
 						GetComponent<AudioSource>().Stop();
-		if(audioStopStart.restartMusicFromTut == trueBool) {
+		if(audioStopStart.restartMusicFromTut) {
 				GetComponent<AudioSource>().Play();
 				audioStopStart.restartMusicFromTut = false;
 		}

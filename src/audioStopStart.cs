@@ -8,17 +8,16 @@ public class audioStopStart : MonoBehaviour {
 		
 	 
 	public virtual void Awake() {
-		bool trueBool = true;
 		print("WOW IT's AWAKE. But not working.:(");
 		if(isStopMusic)	
 			audioStartStopMusic.isMusicPlay = false;	
 		if(isStartMusic)	
 			audioStartStopMusic.isMusicPlay = true;	
 		
-		if(isStopMusic == trueBool)	
+		if(isStopMusic)	
 			audioStartStopMusic.isMusicPlay = false;		 
 		
-		if(isStartMusic == trueBool)
+		if(isStartMusic)
 		{	
 			restartMusicFromTut = true;	 
 			print("Morgan, I tried to restart the music.");

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 [System.Serializable]
@@ -9,11 +8,10 @@ public class button3D : MonoBehaviour {
 	
     public virtual void Update() {
         if (Input.touchCount > 0) {
-		    Touch atouch = Input.GetTouch(0);
-		    Vector2 pos = atouch.position;
-		    Ray ray = Camera.main.ScreenPointToRay(new Vector3(atouch.position.x, atouch.position.y));
+		    Touch touch = Input.GetTouch(0);
+		    Ray ray = Camera.main.ScreenPointToRay(new Vector3(touch.position.x, touch.position.y));
 		    var hit = new RaycastHit();
-		    if (atouch.phase == TouchPhase.Began && GetComponent<Collider>().Raycast(ray, out hit, 1000) && hit.transform.name == @object.name) {
+		    if (touch.phase == TouchPhase.Began && GetComponent<Collider>().Raycast(ray, out hit, 1000) && hit.transform.name == @object.name) {
 			    Instantiate(prefabBullet, transform.position, transform.rotation);
             }
         }

@@ -1,9 +1,5 @@
-using System;
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
-using Boo.Lang;
-using UnityScript.Lang;
 public class destroySingleBitOnCollision : MonoBehaviour {
 	public int timeVanish;
 
@@ -18,7 +14,7 @@ public class destroySingleBitOnCollision : MonoBehaviour {
 	/// </summary>
 	public virtual IEnumerator OnCollisionEnter (Collision collision)
 	{
-		yield return new WaitForSeconds((float) this.timeVanish);
+		yield return new WaitForSeconds(this.timeVanish);
 		UnityEngine.Object.Destroy(this.gameObject);
 	}
 

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Boo.Lang;
-using UnityScript.Lang;
 /// <summary>
 /// Holds no behaviour; both methods are empty.
 /// </summary>

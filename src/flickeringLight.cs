@@ -1,9 +1,5 @@
-using System;
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
-using Boo.Lang;
-using UnityScript.Lang;
 public class flickeringLight : MonoBehaviour {
 	public float flickerSpeed;
 	private int randomizer;
@@ -27,7 +23,7 @@ public class flickeringLight : MonoBehaviour {
 			}
 			// The range is [0, 1.1) truncated to int, so 1 comes only from [1, 1.1): the light is
 			// on in about 1 of 11 ticks.
-			this.randomizer = (int)(UnityEngine.Random.Range(((float) 0), 1.1f));
+			this.randomizer = (int)UnityEngine.Random.Range(0, 1.1f);
 			yield return new WaitForSeconds(this.flickerSpeed);
 		}
 	}

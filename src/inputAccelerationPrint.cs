@@ -1,6 +1,4 @@
 using UnityEngine;
-using Boo.Lang;
-using UnityScript.Lang;
 public class inputAccelerationPrint : MonoBehaviour {
 	public virtual void Update ()
 	{

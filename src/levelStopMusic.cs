@@ -1,7 +1,4 @@
-using System;
 using UnityEngine;
-using Boo.Lang;
-using UnityScript.Lang;
 public class levelStopMusic : MonoBehaviour {
 	public virtual void Awake ()
 	{

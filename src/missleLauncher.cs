@@ -1,7 +1,4 @@
-using System;
 using UnityEngine;
-using Boo.Lang;
-using UnityScript.Lang;
 public class missleLauncher : MonoBehaviour {
 	public bool isPlayer2;
 	public Transform prefabBullet;

@@ -1,7 +1,4 @@
-using System;
 using UnityEngine;
-using Boo.Lang;
-using UnityScript.Lang;
 public class musicPlay : MonoBehaviour {
 	public AudioClip song1;
 	public AudioClip song2;
@@ -12,7 +9,7 @@ public class musicPlay : MonoBehaviour {
 	public virtual void Awake ()
 	{
 		// The int overload of Range excludes its upper bound, so 0, 1, 2 or 3 come out.
-		this.songToPlay = (int)(UnityEngine.Random.Range(0, 4));
+		this.songToPlay = UnityEngine.Random.Range(0, 4);
 		if (this.songToPlay == 0) {
 			this.audio.clip = this.song1;
 			this.audio.Play();

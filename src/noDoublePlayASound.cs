@@ -1,6 +1,4 @@
 using UnityEngine;
-using Boo.Lang;
-using UnityScript.Lang;
 public class noDoublePlayASound : MonoBehaviour {
 	public virtual void Update ()
 	{

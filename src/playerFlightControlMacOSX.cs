@@ -1,6 +1,4 @@
 using UnityEngine;
-using Boo.Lang;
-using UnityScript.Lang;
 public class playerFlightControlMacOSX : MonoBehaviour {
 	public float speed;
 	public float forwardSpeed;

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Boo.Lang;
-using UnityScript.Lang;
 public class playerFlightControlMacOSXD : MonoBehaviour {
 	public bool isPlayer2;
 	public float speed;
@@ -91,11 +89,11 @@ public class playerFlightControlMacOSXD : MonoBehaviour {
 
 	public virtual void OnControllerColliderHit (ControllerColliderHit hit)
 	{
-		Rigidbody body = (Rigidbody)(Boo.Lang.Runtime.RuntimeServices.Coerce(UnityScript.Lang.UnityRuntimeServices.GetProperty((object) hit.collider, "attachedRigidbody"), typeof(Rigidbody)));
+		Rigidbody body = hit.collider.attachedRigidbody;
 		if (body == null || body.isKinematic) {
 			return;
 		}
-		body.velocity = new Vector3((float) hit.moveDirection.x, 0, (float) hit.moveDirection.z) * (float) this.power;
+		body.velocity = new Vector3(hit.moveDirection.x, 0, hit.moveDirection.z) * this.power;
 	}
 
 	public virtual void Main ()

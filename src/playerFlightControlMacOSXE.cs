@@ -1,6 +1,4 @@
 using UnityEngine;
-using Boo.Lang;
-using UnityScript.Lang;
 public class playerFlightControlMacOSXE : MonoBehaviour {
 	public virtual void FixedUpdate ()
 	{

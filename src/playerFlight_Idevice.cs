@@ -1,6 +1,4 @@
 using UnityEngine;
-using Boo.Lang;
-using UnityScript.Lang;
 public class playerFlight_Idevice : MonoBehaviour {
 	public int leftBorder;
 	public int rightBorder;
@@ -17,7 +15,7 @@ public class playerFlight_Idevice : MonoBehaviour {
 		this.transform.Translate(0, 0, 20.0f * Time.deltaTime);
 		// Not scaled by deltaTime, so the amount is per frame: a tilt of 0.5 moves 2 units left
 		// every frame.
-		float horizMove = (float)(Input.acceleration.y) * -4;
+		float horizMove = Input.acceleration.y * -4;
 		this.transform.Translate(horizMove, 0, 0);
 		if (this.transform.position.x < this.leftBorder) {
 			Vector3 position = this.transform.position;

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Boo.Lang;
-using UnityScript.Lang;
 public class playerTilt : MonoBehaviour {
 	public Vector3 dir;
 

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Boo.Lang;
-using UnityScript.Lang;
 public class playerTiltAggy : MonoBehaviour {
 	public bool isPlayerTwo;
 	public Vector3 dir;

@@ -10,9 +10,6 @@ public class playerTiltArith : MonoBehaviour
     // Update is called once per frame
     public virtual void Update()
     {
-        // a is always true, so the second check is just isPlayerTwo; the two branches are mutually
-        // exclusive.
-        bool a = true;
         if (!isPlayerTwo) {
         if (Input.GetKey("left")) animation.CrossFade("leanLeftB");
         if (Input.GetKey("right")) animation.CrossFade("leanRightB");
@@ -20,7 +17,7 @@ public class playerTiltArith : MonoBehaviour
         // held; the next frame's GetKey then fades back to leaning.
         if (Input.GetKeyUp("left") || Input.GetKeyUp("right")) animation.CrossFade("idleB");
         }
-        if ( isPlayerTwo  == a) {
+        if (isPlayerTwo) {
         if (Input.GetKey("a")) animation.CrossFade("leanLeftB");
         if (Input.GetKey("d")) animation.CrossFade("leanRightB");
         if (Input.GetKeyUp("a") || Input.GetKeyUp("d")) animation.CrossFade("idleB");

@@ -10,14 +10,13 @@ public class playerTiltToby : MonoBehaviour
     // Update is called once per frame
     public virtual void Update()
     {
-        bool b = true;
         if (!isPlayerTwo) {
         if (Input.GetKey("left")) animation.CrossFade("leanLeftT");
         if (Input.GetKey("right")) animation.CrossFade("leanRightT");
         if (Input.GetKeyUp("left") || Input.GetKeyUp("right")) animation.CrossFade("idleT");
         }
-        // b is always true, so this is the player-two branch using A and D.
-        if ( isPlayerTwo  == b) {
+        // The player-two branch, using A and D.
+        if (isPlayerTwo) {
         if (Input.GetKey("a")) animation.CrossFade("leanLeftT");
         if (Input.GetKey("d")) animation.CrossFade("leanRightT");
         if (Input.GetKeyUp("a") || Input.GetKeyUp("d")) animation.CrossFade("idleT");

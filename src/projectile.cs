@@ -14,7 +14,7 @@ public class projectile : MonoBehaviour
         // Expects an object tagged "Player" with a collider; without one, this line throws before
         // the collision is ignored.
         Transform player = GameObject.FindGameObjectWithTag("Player").transform;
-        Physics.IgnoreCollision(((Collider)player.collider), ((Collider)collider));
+        Physics.IgnoreCollision(player.collider, collider);
     }
 
     public virtual IEnumerator wait()

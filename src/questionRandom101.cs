@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -141,7 +140,7 @@ public class questionRandom101 : MonoBehaviour
 
     /// <summary>
     /// Draws ten distinct values from 0 to 99 by removing each pick from the pool, but only arr[0]
-    /// is kept, as the first operand; the other nine locals are never read.
+    /// is kept, as the first operand.
     /// </summary>
     public virtual void randomNumbers()
     {
@@ -155,23 +154,14 @@ public class questionRandom101 : MonoBehaviour
         int[] arr = new int[10];
         i = 0;
         while (i < arr.Length) {
-            // Range with int arguments excludes the upper bound, so num2 is always a valid index
-            // into the shrinking list.
-            int num2 = UnityEngine.Random.Range(0, list.Count);
-            arr[i] = (int)list[num2];
-            list.RemoveAt(num2);
+            // Range with int arguments excludes the upper bound, so index always lies inside the
+            // shrinking list.
+            int index = UnityEngine.Random.Range(0, list.Count);
+            arr[i] = list[index];
+            list.RemoveAt(index);
             i++;
         }
         questionOneValueOne = arr[0];  
-        int questionOneValueOne1 = arr[1];  
-        int questionOneValueOne2 = arr[2];  
-        int questionOneValueOne3 = arr[3];  
-        int questionOneValueOne4 = arr[4];     
-        int questionOneValueOne5 = arr[5];      
-        int questionOneValueOne6 = arr[6];     
-        int questionOneValueOne7 = arr[7];     
-        int questionOneValueOne8 = arr[8];     
-        int questionOneValueOne9 = arr[9];
     }
 
     /// <summary>
@@ -190,13 +180,12 @@ public class questionRandom101 : MonoBehaviour
         int[] arr = new int[10];
         i = 0;
         while (i < arr.Length) {
-            int num2 = UnityEngine.Random.Range(0, list.Count);
-            arr[i] = (int)list[num2];
-            list.RemoveAt(num2);
+            int index = UnityEngine.Random.Range(0, list.Count);
+            arr[i] = list[index];
+            list.RemoveAt(index);
             i++;
         }
         questionOneValueTwo = arr[0];  
-        int questionOneValueOne1 = arr[1];  
     }
 
     // Use this for initialization
@@ -213,14 +202,13 @@ public class questionRandom101 : MonoBehaviour
         // The second call gives the same result as the first, since randomPosition1 is unchanged
         // between them.
         moveBogusAnswersRndmPositions();
-        object answer0bject = typeof(GameObject);
         // Overrides the box2 assigned in the Inspector with the scene object named "answer02"; if
         // no object has that name, box2 becomes null and setting its text below fails.
         box2 = GameObject.Find("answer02");
         randomNumbers();
         randomNumbersTwo();
 
-        RuntimeServices.SetProperty(randomQuestion.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(questionOneValueOne, "+"), questionOneValueTwo), "=?"));
+        randomQuestion.GetComponent<TextMesh>().text = questionOneValueOne + "+" + questionOneValueTwo + "=?";
 
         // Operands are each at most 99, so the sum is at most 198, which fits inside the 0 to 199
         // pool used by getBogusAnswers.
@@ -229,27 +217,27 @@ public class questionRandom101 : MonoBehaviour
 
         getBogusAnswers();
 
-        RuntimeServices.SetProperty(box1.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, bogusBox1));
-        RuntimeServices.SetProperty(box2.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, bogusBox2));
-        RuntimeServices.SetProperty(box3.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, bogusBox3));
-        RuntimeServices.SetProperty(box4.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, bogusBox4));
-        RuntimeServices.SetProperty(box5.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, bogusBox5));
-        RuntimeServices.SetProperty(box6.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, bogusBox6));
+        box1.GetComponent<TextMesh>().text = "" + bogusBox1;
+        box2.GetComponent<TextMesh>().text = "" + bogusBox2;
+        box3.GetComponent<TextMesh>().text = "" + bogusBox3;
+        box4.GetComponent<TextMesh>().text = "" + bogusBox4;
+        box5.GetComponent<TextMesh>().text = "" + bogusBox5;
+        box6.GetComponent<TextMesh>().text = "" + bogusBox6;
         // Every answer holds the sum shown in the question. With several flags on, the last one
         // that is true sets the text.
-        if (isQuestion1) RuntimeServices.SetProperty(actualAnswerBox7.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, answer1));
-        if (isQuestion2) RuntimeServices.SetProperty(actualAnswerBox7.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, answer2));
-        if (isQuestion3) RuntimeServices.SetProperty(actualAnswerBox7.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, answer3));
-        if (isQuestion4) RuntimeServices.SetProperty(actualAnswerBox7.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, answer4));
-        if (isQuestion5) RuntimeServices.SetProperty(actualAnswerBox7.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, answer5));
-        if (isQuestion6) RuntimeServices.SetProperty(actualAnswerBox7.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, answer6));
-        if (isQuestion7) RuntimeServices.SetProperty(actualAnswerBox7.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, answer7));
-        if (isQuestion8) RuntimeServices.SetProperty(actualAnswerBox7.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, answer8));
-        if (isQuestion9) RuntimeServices.SetProperty(actualAnswerBox7.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, answer9));
-        if (isQuestion10) RuntimeServices.SetProperty(actualAnswerBox7.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(string.Empty, answer10));
+        if (isQuestion1) actualAnswerBox7.GetComponent<TextMesh>().text = "" + answer1;
+        if (isQuestion2) actualAnswerBox7.GetComponent<TextMesh>().text = "" + answer2;
+        if (isQuestion3) actualAnswerBox7.GetComponent<TextMesh>().text = "" + answer3;
+        if (isQuestion4) actualAnswerBox7.GetComponent<TextMesh>().text = "" + answer4;
+        if (isQuestion5) actualAnswerBox7.GetComponent<TextMesh>().text = "" + answer5;
+        if (isQuestion6) actualAnswerBox7.GetComponent<TextMesh>().text = "" + answer6;
+        if (isQuestion7) actualAnswerBox7.GetComponent<TextMesh>().text = "" + answer7;
+        if (isQuestion8) actualAnswerBox7.GetComponent<TextMesh>().text = "" + answer8;
+        if (isQuestion9) actualAnswerBox7.GetComponent<TextMesh>().text = "" + answer9;
+        if (isQuestion10) actualAnswerBox7.GetComponent<TextMesh>().text = "" + answer10;
 
         // Always built from answer1, whatever isQuestion flag is set, e.g. 23+45=68.
-        RuntimeServices.SetProperty(confirmationAnswer.GetComponent(typeof(TextMesh)), "text", RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(questionOneValueOne, "+"), questionOneValueTwo), "="), answer1));
+        confirmationAnswer.GetComponent<TextMesh>().text = questionOneValueOne + "+" + questionOneValueTwo + "=" + answer1;
 
     }
 
@@ -273,9 +261,9 @@ public class questionRandom101 : MonoBehaviour
         int[] arr = new int[18];
         i = 0;
         for (; i < arr.Length; i++) {
-            int num2 = UnityEngine.Random.Range(0, list.Count);
-            arr[i] = (int)list[num2];
-            list.RemoveAt(num2);
+            int index = UnityEngine.Random.Range(0, list.Count);
+            arr[i] = list[index];
+            list.RemoveAt(index);
         }
             // Non-short-circuit OR checks all six slots. If any equals the correct sum, the whole
             // draw is retried by recursion, so the shown wrong answers never contain answer1.
