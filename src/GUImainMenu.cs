@@ -15,7 +15,7 @@ public class GUImainMenu : MonoBehaviour {
 	int tris;
 	int verts;
 	float savedTimeScale;
-	object pauseFilter;
+	Behaviour pauseFilter;
 	bool showfps;
 	bool showtris;
 	bool showvtx;
@@ -62,7 +62,7 @@ public class GUImainMenu : MonoBehaviour {
 				GL.Begin(GL.LINES);
 
 				// GL.LINES joins vertices in pairs (0-1, 2-3 and so on).
-				for (int x = 0; x < (fpsarray).Length; ++x)
+				for (int x = 0; x < fpsarray.Length; ++x)
 					GL.Vertex3(x, fpsarray[x], gldepth);
 				
 				GL.End();
@@ -77,11 +77,11 @@ public class GUImainMenu : MonoBehaviour {
 	/// leaves the previous last value in place.
 	/// </summary>
 	public virtual void ScrollFPS() {
-		for (int i = 1; i < (fpsarray).Length; ++i) {
+		for (int i = 1; i < fpsarray.Length; ++i) {
 			fpsarray[i-1] = fpsarray[i];
 		}
 		if (fps < 1000)
-			fpsarray[((fpsarray).Length-1)] = ((int)(fps));
+			fpsarray[fpsarray.Length - 1] = (int)fps;
 	}
 
 	public static bool IsDashboard() {
@@ -102,8 +102,7 @@ public class GUImainMenu : MonoBehaviour {
 		}
 		// Escape pauses during play. On any other menu page it returns to the main page.
 		if (Input.GetKeyDown("escape")) {
-			Page page = currentPage;
-			if (page == Page.None) {
+			if (currentPage == Page.None) {
 				PauseGame();
 			}
 			else {
@@ -128,14 +127,13 @@ public class GUImainMenu : MonoBehaviour {
 		if (IsGamePaused()) {
 			GUI.color = statColor;
 			
-			Page page = currentPage;
-			if (page == Page.Main) {
+			if (currentPage == Page.Main) {
 				PauseMenu();
 			}
-			else if (page == Page.Options) {
+			else if (currentPage == Page.Options) {
 				ShowToolbar();
 			}
-			else if (page == Page.Credits) {
+			else if (currentPage == Page.Credits) {
 				ShowCredits();
 			}
 		}
@@ -152,14 +150,14 @@ public class GUImainMenu : MonoBehaviour {
 	/// Standalone builds always pass. Web players pass only when loaded from the listed URL prefix.
 	/// </summary>
 	public virtual bool IsLegal() {
-		bool _legal = !IsBrowser();
-		if (!(_legal)) {
-			_legal = Application.absoluteURL.StartsWith("http://www.mathgame.example/");
+		bool legal = !IsBrowser();
+		if (!legal) {
+			legal = Application.absoluteURL.StartsWith("http://www.mathgame.example/");
 		}
-		if (!(_legal)) {
-			_legal = Application.absoluteURL.StartsWith("http://www.mathgame.example/");
+		if (!legal) {
+			legal = Application.absoluteURL.StartsWith("http://www.mathgame.example/");
 		}
-		return _legal;
+		return legal;
 	}
 
 	private string[] toolbarStrings = new string[] {
@@ -175,7 +173,7 @@ public class GUImainMenu : MonoBehaviour {
 	public virtual void ShowToolbar() {
 		BeginPage(400, 400);
 
-		toolbarInt = GUILayout.Toolbar(toolbarInt, toolbarStrings, new GUILayoutOption[0]);
+		toolbarInt = GUILayout.Toolbar(toolbarInt, toolbarStrings);
 		switch (toolbarInt) {
 			case 0:
 				VolumeControl();
@@ -199,11 +197,11 @@ public class GUImainMenu : MonoBehaviour {
 		BeginPage(640, 400);
 		
 		foreach (string credit in credits) {
-			GUILayout.Label(credit, new GUILayoutOption[0]);
+			GUILayout.Label(credit);
 		}
 		
 		foreach (Texture icon in crediticons) {
-			GUILayout.Label(icon, new GUILayoutOption[0]);
+			GUILayout.Label(icon);
 		}
 		
 		this.EndPage();
@@ -214,42 +212,42 @@ public class GUImainMenu : MonoBehaviour {
 	}
 
 	public virtual void ShowDevice() {
-		GUILayout.Label("Unity player version " + Application.unityVersion, new GUILayoutOption[0]);
-		GUILayout.Label("Graphics: " + SystemInfo.graphicsDeviceName + " " + SystemInfo.graphicsMemorySize + "MB\n" + SystemInfo.graphicsDeviceVersion + "\n" + SystemInfo.graphicsDeviceVendor, new GUILayoutOption[0]);
-		GUILayout.Label("Shadows: " + SystemInfo.supportsShadows, new GUILayoutOption[0]);
-		GUILayout.Label("Image Effects: " + SystemInfo.supportsImageEffects, new GUILayoutOption[0]);
-		GUILayout.Label("Render Textures: " + SystemInfo.supportsRenderTextures, new GUILayoutOption[0]);
+		GUILayout.Label("Unity player version " + Application.unityVersion);
+		GUILayout.Label("Graphics: " + SystemInfo.graphicsDeviceName + " " + SystemInfo.graphicsMemorySize + "MB\n" + SystemInfo.graphicsDeviceVersion + "\n" + SystemInfo.graphicsDeviceVendor);
+		GUILayout.Label("Shadows: " + SystemInfo.supportsShadows);
+		GUILayout.Label("Image Effects: " + SystemInfo.supportsImageEffects);
+		GUILayout.Label("Render Textures: " + SystemInfo.supportsRenderTextures);
 	}
 
 	public virtual void Qualities() {
 		QualityLevel level = QualitySettings.currentLevel;
 		if (level == QualityLevel.Fastest) {
-			GUILayout.Label("Fastest", new GUILayoutOption[0]);
+			GUILayout.Label("Fastest");
 		}
 		else if (level == QualityLevel.Fast) {
-			GUILayout.Label("Fast", new GUILayoutOption[0]);
+			GUILayout.Label("Fast");
 		}
 		else if (level == QualityLevel.Simple) {
-			GUILayout.Label("Simple", new GUILayoutOption[0]);
+			GUILayout.Label("Simple");
 		}
 		else if (level == QualityLevel.Good) {
-			GUILayout.Label("Good", new GUILayoutOption[0]);
+			GUILayout.Label("Good");
 		}
 		else if (level == QualityLevel.Beautiful) {
-			GUILayout.Label("Beautiful", new GUILayoutOption[0]);
+			GUILayout.Label("Beautiful");
 		}
 		else if (level == QualityLevel.Fantastic) {
-			GUILayout.Label("Fantastic", new GUILayoutOption[0]);
+			GUILayout.Label("Fantastic");
 		}
 	}
 
 	public virtual void QualityControl() {
-		GUILayout.BeginHorizontal(new GUILayoutOption[0]);
+		GUILayout.BeginHorizontal();
 		
-		if (GUILayout.Button("Decrease", new GUILayoutOption[0])) {
+		if (GUILayout.Button("Decrease")) {
 			QualitySettings.DecreaseLevel();
 		}
-		if (GUILayout.Button("Increase", new GUILayoutOption[0])) {
+		if (GUILayout.Button("Increase")) {
 			QualitySettings.IncreaseLevel();
 		}
 		
@@ -257,17 +255,17 @@ public class GUImainMenu : MonoBehaviour {
 	}
 
 	public virtual void VolumeControl() {
-		GUILayout.Label("Volume", new GUILayoutOption[0]);
-		AudioListener.volume = GUILayout.HorizontalSlider(AudioListener.volume, 0, 1, new GUILayoutOption[0]);
+		GUILayout.Label("Volume");
+		AudioListener.volume = GUILayout.HorizontalSlider(AudioListener.volume, 0, 1);
 	}
 
 	public virtual void StatControl() {
-		GUILayout.BeginHorizontal(new GUILayoutOption[0]);
+		GUILayout.BeginHorizontal();
 		
-		showfps = GUILayout.Toggle(showfps, "FPS", new GUILayoutOption[0]);
-		showtris = GUILayout.Toggle(showtris, "Triangles", new GUILayoutOption[0]);
-		showvtx = GUILayout.Toggle(showvtx, "Vertices", new GUILayoutOption[0]);
-		showfpsgraph = GUILayout.Toggle(showfpsgraph, "FPS Graph", new GUILayoutOption[0]);
+		showfps = GUILayout.Toggle(showfps, "FPS");
+		showtris = GUILayout.Toggle(showtris, "Triangles");
+		showvtx = GUILayout.Toggle(showvtx, "Vertices");
+		showfpsgraph = GUILayout.Toggle(showfpsgraph, "FPS Graph");
 		
 		GUILayout.EndHorizontal();
 	}
@@ -292,14 +290,14 @@ public class GUImainMenu : MonoBehaviour {
 			// Maps lowFPS..highFPS onto 0..1, and Lerp clamps outside that range. With the
 			// defaults, 40 fps gives (40-30)/20 = 0.5, halfway between the colours.
 			GUI.color = Color.Lerp(lowFPSColor, highFPSColor, (fps - lowFPS) / (highFPS - lowFPS));
-			GUILayout.Label(fpsText, new GUILayoutOption[0]);
+			GUILayout.Label(fpsText);
 		}
 		if (showtris || showvtx) {
 			this.GetObjectStats();
 			GUI.color = statColor;
 		}
-		if (showtris) GUILayout.Label(tris + "tri", new GUILayoutOption[0]);
-		if (showvtx) GUILayout.Label(verts + "vtx", new GUILayoutOption[0]);
+		if (showtris) GUILayout.Label(tris + "tri");
+		if (showvtx) GUILayout.Label(verts + "vtx");
 		
 		GUILayout.EndArea();
 	}
@@ -307,10 +305,8 @@ public class GUImainMenu : MonoBehaviour {
 	/// <summary>
 	/// Centres a fixed-size area. For example, 200x200 on an 800x600 screen starts at (300, 200).
 	/// </summary>
-	public virtual void BeginPage(object width, object height) {
-		int pageWidth = Convert.ToInt32(width);
-		int pageHeight = Convert.ToInt32(height);
-		GUILayout.BeginArea(new Rect((Screen.width - pageWidth) / 2, (Screen.height - pageHeight) / 2, pageWidth, pageHeight));
+	public virtual void BeginPage(int width, int height) {
+		GUILayout.BeginArea(new Rect((Screen.width - width) / 2, (Screen.height - height) / 2, width, height));
 	}
 	
 	/// <summary>
@@ -335,16 +331,16 @@ public class GUImainMenu : MonoBehaviour {
 	public virtual void PauseMenu() {
 		BeginPage(200, 200);
 		
-		if (GUILayout.Button(IsBeginning() ? "Play" : "Continue", new GUILayoutOption[0])) {
+		if (GUILayout.Button(IsBeginning() ? "Play" : "Continue")) {
 			UnPauseGame();
 		}
-		if (GUILayout.Button("Options", new GUILayoutOption[0])) {
+		if (GUILayout.Button("Options")) {
 			currentPage = Page.Options;
 		}
-		if (GUILayout.Button("Credits", new GUILayoutOption[0])) {
+		if (GUILayout.Button("Credits")) {
 			currentPage = Page.Credits;
 		}
-		if (GUILayout.Button("Quit", new GUILayoutOption[0])) {
+		if (GUILayout.Button("Quit")) {
 			Application.Quit();
 		}
 		
@@ -357,13 +353,13 @@ public class GUImainMenu : MonoBehaviour {
 	public virtual void GetObjectStats() {
 		verts = 0;
 		tris = 0;
-		foreach (object _o in UnityEngine.Object.FindObjectsOfType(typeof(GameObject))) {
-			GetObjectStats(_o);
+		foreach (GameObject obj in UnityEngine.Object.FindObjectsOfType(typeof(GameObject))) {
+			GetObjectStats(obj);
 		}
 	}
 
-	public virtual void GetObjectStats(object @object) {
-		Component[] meshFilters = ((GameObject)@object).GetComponentsInChildren(typeof(MeshFilter));
+	public virtual void GetObjectStats(GameObject @object) {
+		Component[] meshFilters = @object.GetComponentsInChildren(typeof(MeshFilter));
 		foreach (MeshFilter meshFilter in meshFilters) {
 			// The triangle list holds three indices per triangle.
 			tris += meshFilter.sharedMesh.triangles.Length / 3;
@@ -378,14 +374,14 @@ public class GUImainMenu : MonoBehaviour {
 		savedTimeScale = Time.timeScale;
 		Time.timeScale = 0.0f;
 		AudioListener.pause = true;
-		if (pauseFilter != null) ((Behaviour)pauseFilter).enabled = true;
+		if (pauseFilter != null) pauseFilter.enabled = true;
 		currentPage = Page.Main;
 	}
 
 	public virtual void UnPauseGame() {
 		Time.timeScale = savedTimeScale;
 		AudioListener.pause = false;
-		if (pauseFilter != null) ((Behaviour)pauseFilter).enabled = false;
+		if (pauseFilter != null) pauseFilter.enabled = false;
 		currentPage = Page.None;
 		// Only an unpause during the opening moment activates start. From scene 0 it also loads
 		// the scene named "splash".

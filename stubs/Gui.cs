@@ -16,8 +16,6 @@ namespace UnityEngine
 
     public class GUIStyle { }
 
-    public class GUILayoutOption { }
-
     public class Texture : Object { }
 
     public static class GUI
@@ -116,7 +114,7 @@ namespace UnityEngine
 
         public static void BeginArea(Rect screenRect) => areas.Push(new Area { rect = screenRect, x = screenRect.x, y = screenRect.y });
         public static void EndArea() => areas.Pop();
-        public static void BeginHorizontal(params GUILayoutOption[] options) => Current.horizontal = true;
+        public static void BeginHorizontal() => Current.horizontal = true;
 
         public static void EndHorizontal()
         {
@@ -126,13 +124,13 @@ namespace UnityEngine
             a.y += Height;
         }
 
-        public static void Label(string text, params GUILayoutOption[] options) => GUI.Label(Next(), text);
-        public static void Label(Texture image, params GUILayoutOption[] options) => GUI.Label(Next(), image ? image.name : "");
-        public static bool Button(string text, params GUILayoutOption[] options) => GUI.Button(Next(), text);
-        public static float HorizontalSlider(float value, float leftValue, float rightValue, params GUILayoutOption[] options) =>
+        public static void Label(string text) => GUI.Label(Next(), text);
+        public static void Label(Texture image) => GUI.Label(Next(), image ? image.name : "");
+        public static bool Button(string text) => GUI.Button(Next(), text);
+        public static float HorizontalSlider(float value, float leftValue, float rightValue) =>
             GUI.HorizontalSlider(Next(), value, leftValue, rightValue);
 
-        public static bool Toggle(bool value, string text, params GUILayoutOption[] options)
+        public static bool Toggle(bool value, string text)
         {
             Rect r = Next();
             GUI.Show("Toggle", text, r);
@@ -140,7 +138,7 @@ namespace UnityEngine
         }
 
         /// <summary>Entries share one row; returns the clicked entry's index, else selected.</summary>
-        public static int Toolbar(int selected, string[] texts, params GUILayoutOption[] options)
+        public static int Toolbar(int selected, string[] texts)
         {
             Rect row = Next();
             float w = row.width / texts.Length;
