@@ -3,7 +3,7 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 8 to 10: picking a character and seeing it appear.</summary>
+/// <summary>Picking a character and seeing it appear.</summary>
 public class CharacterTests : Scenes
 {
     public CharacterTests() => animCharacterSelect.isTobyFlying = animCharacterSelect.isAggyFlying = animCharacterSelect.isArithmemouseFlying = false;

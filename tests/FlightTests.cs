@@ -4,7 +4,7 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 13 and 14: flying into answers, and steering the character.</summary>
+/// <summary>Flying into answers, and steering the character.</summary>
 public class FlightTests : Scenes
 {
     static GameObject Player(float z = 0)

@@ -2,7 +2,7 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 7 and 20: the serial screen, the menus and their buttons.</summary>
+/// <summary>The serial screen, the menus and their buttons, and losing focus.</summary>
 public class MenuTests : Scenes
 {
     GameObject SerialScreen()

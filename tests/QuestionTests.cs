@@ -4,7 +4,7 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 11 and 12: addition and subtraction questions.</summary>
+/// <summary>Addition and subtraction questions.</summary>
 public class QuestionTests : Scenes
 {
     static GameObject Box(string name)

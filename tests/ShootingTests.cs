@@ -6,7 +6,7 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 15 and 16: shooting, and the flight simulator with its HUD and weapons.</summary>
+/// <summary>Shooting, and the flight simulator with its HUD and weapons.</summary>
 public class ShootingTests : Scenes
 {
     [Fact]

@@ -4,7 +4,7 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 17 to 19: music and sound, scene timing and cameras, lights and looks.</summary>
+/// <summary>Music and sound, scene timing and cameras, lights and looks.</summary>
 public class WorldTests : Scenes
 {
     [Fact]
