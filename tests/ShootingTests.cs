@@ -146,7 +146,7 @@ public class ShootingTests : Scenes
         GameObject[] rockets = Clones("rocket");
         Assert.Equal(2, rockets.Length);
         Assert.Equal(-20, rockets[0].GetComponent<Rigidbody>().velocity.x, 1);
-        Assert.Empty(Clones("rocket").Where(r => r.GetComponent<Rigidbody>().velocity.x > 0));
+        Assert.DoesNotContain(Clones("rocket"), r => r.GetComponent<Rigidbody>().velocity.x > 0);
     }
 
     static GameObject Plane()
